@@ -49,6 +49,13 @@ namespace CCTransClsTests
             return trans;
         }
 
+        static void Declined(CCTransCls.CCTransCls trans, string sText)
+        {
+            Assert.True(trans.DoTrans());
+            Assert.False(trans.Authorized);
+            Assert.Equal(sText, trans.ResponseText);
+        }
+
         [Fact]
         public void Sale_is_approved()
         {
@@ -97,22 +104,15 @@ namespace CCTransClsTests
         [Fact]
         public void Declines_are_answered_but_not_authorized()
         {
-            CCTransCls.CCTransCls sale = Card("SALE", "4111111111111112");
-            Assert.True(sale.DoTrans());
-            Assert.False(sale.Authorized);
-            Assert.Equal("INVALID CARD NUMBER", sale.ResponseText);
+            Declined(Card("SALE", "4111111111111112"), "INVALID CARD NUMBER");
 
             CCTransCls.CCTransCls reverse = Card("VOID", "");
             reverse.OrigTransNum = "999";
-            Assert.True(reverse.DoTrans());
-            Assert.False(reverse.Authorized);
-            Assert.Equal("TRANSACTION NOT FOUND", reverse.ResponseText);
+            Declined(reverse, "TRANSACTION NOT FOUND");
 
             CCTransCls.CCTransCls modify = Card("ACCOUNTMODIFY", "");
             modify.AccountID = "999";
-            Assert.True(modify.DoTrans());
-            Assert.False(modify.Authorized);
-            Assert.Equal("ACCOUNT NOT FOUND", modify.ResponseText);
+            Declined(modify, "ACCOUNT NOT FOUND");
         }
     }
 }
